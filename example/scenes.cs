@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -12,6 +13,20 @@ public static class scenes {
 		if(name=="MainMenu"){
 			MainMenu();
 		}
+		if(name=="3dtest"){
+			trucks();
+		}
+		if(name=="levelselct"){
+			var menu = obj("menu");
+			menu.AddComponent<levelselection>().loding = obj("loading", false);
+			menu.AddComponent<levelselectionadds>();
+		}
+		if(name=="levelselct 1"){
+			var menu = obj("menu");
+			menu.AddComponent<levelselection1>().loding = obj("loading", false);
+			menu.AddComponent<levelselectionadds>();
+			menu.AddComponent<unlocking>().locks = Enumerable.Range(1, 20).Select(i => obj("lock" + i)).ToArray();
+		}
 	}
 
 	static void MainMenu(){
@@ -19,6 +34,21 @@ public static class scenes {
 		menu.sound = sound("music");
 		menu.clicksound = sound("click");
 		menu.soundsbutton = new[] { obj("soundbutton0"), obj("soundbutton1") };
+	}
+
+	/// <summary>Truck selection: no mainmenu here, so the back key reaches StartAppBackPlugin alone.</summary>
+	static void trucks(){
+		var garage = obj("garage");
+		garage.AddComponent<truckControler>();
+		var buttons = garage.AddComponent<truckunlock>();
+		buttons.select = obj("select");
+		buttons.unlock = obj("unlock");
+		var hints = garage.AddComponent<levelunlocktext>();
+		hints.text1 = obj("hint1");
+		hints.text2 = obj("hint2");
+		hints.text3 = obj("hint3");
+		garage.AddComponent<StartAppBackPlugin>();
+		obj("camera").AddComponent<newpos>().smooth = 3;
 	}
 
 	static GameObject obj(string name, bool on = true, string tag = "Untagged"){
