@@ -6,8 +6,6 @@ using UnityEngine;
 public class pause : MonoBehaviour {
 	public GameObject pauseoption;
 	public static bool istru;
-	public static GameObject plyr;
-	public GameObject voice;
 
 	void Start () {
 		istru=false;
@@ -16,11 +14,11 @@ public class pause : MonoBehaviour {
 	public void button(){
 		admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280,250),admob.AdPosition.BOTTOM_RIGHT,0,"ca-app-pub-0000000000000000/0000000000","Native2");
 		admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280,250),admob.AdPosition.BOTTOM_LEFT,0,"ca-app-pub-0000000000000000/0000000000","Native3");
-		plyr=GameObject.FindGameObjectWithTag("Player");
+		GameObject plyr=GameObject.FindGameObjectWithTag("Player");
 		plyr.GetComponent<Rigidbody>().isKinematic=true;
 		istru=true;
 		timesss1.istru=false;
-		voice = GameObject.FindGameObjectWithTag("music");
+		GameObject voice = GameObject.FindGameObjectWithTag("music");
 		voice.GetComponent<AudioSource>().Stop();
 		// A zero time scale stops every timer and pending Invoke until resume sets it back.
 		Time.timeScale = 0f;
