@@ -24,7 +24,7 @@ namespace UnityEngine
 		public static readonly List<string> said = new List<string>();
 		internal static readonly List<(MonoBehaviour who, string what, double due)> invokes = new List<(MonoBehaviour, string, double)>();
 		internal static string next;
-		static double clock;
+		internal static double clock;
 
 		public static void say(string line)
 		{
@@ -200,7 +200,7 @@ namespace UnityEngine
 		/// <summary>Calls the method after that many seconds of scaled time.</summary>
 		public void Invoke(string methodName, float time)
 		{
-			Engine.invokes.Add((this, methodName, Time.time + (double)time));
+			Engine.invokes.Add((this, methodName, Engine.clock + time));
 		}
 	}
 
