@@ -41,7 +41,7 @@ public class finish : MonoBehaviour {
 			
 			RccCanvas.SetActive (false);
 			textover.SetActive (true);
-			successSound.GetComponent<AudioSource>().Stop();
+			successSound.GetComponent<AudioSource>().Play();
 			Debug.Log ("tthaa");
 			istrue=true;
 		}

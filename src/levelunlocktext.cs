@@ -41,9 +41,8 @@ public class levelunlocktext : MonoBehaviour {
 			text2.SetActive(true);
 			text3.SetActive(false);
 		}
-	// This test runs after the numer tests, so a set flag overrides them. It clears all three
-	// texts, whatever numer is.
-	if(PlayerPrefs.GetInt("truck2")==1){
+	// A set flag hides the hint of its own truck alone.
+	if(truckControler.numer==2 && PlayerPrefs.GetInt("truck2")==1){
 		text1.SetActive(false);
 		text2.SetActive(false);
 		text3.SetActive(false);
@@ -53,7 +52,7 @@ public class levelunlocktext : MonoBehaviour {
 		text2.SetActive(false);
 		text3.SetActive(true);
 	}
-	if(PlayerPrefs.GetInt("truck3")==1){
+	if(truckControler.numer==3 && PlayerPrefs.GetInt("truck3")==1){
 		text1.SetActive(false);
 		text2.SetActive(false);
 		text3.SetActive(false);

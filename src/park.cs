@@ -36,8 +36,7 @@ public class park : MonoBehaviour {
 			timer+= Time.deltaTime;
 			
 			// After 4 s, one ad is tried in this order: Unity Ads, Heyzap, AdMob. If none is
-			// ready, return skips the success panel and the check runs again next frame. The panel
-			// appears only once an ad has been shown.
+			// ready, none is shown; the success panel appears either way.
 			if(timer>=4){
 				succestext.SetActive(false);
 				if(!ads){
@@ -51,7 +50,7 @@ public class park : MonoBehaviour {
 					else if(admob.Admob.Instance().isInterstitialReady()){
 						admob.Admob.Instance().showInterstitial();
 						         admob.Admob.Instance().loadInterstitial();}
-					else{return;}
+					else{}
 					ads=true;
 				}
 				success.SetActive(true);

@@ -78,12 +78,10 @@ public class leveltests : game {
 	}
 
 	[Fact]
-	public void parking_waits_for_a_ready_ad(){
+	public void parking_with_no_ad_ready_still_shows_the_panel(){
 		run("load newterrain", "touch car point1", "touch car point2", "touch car point3", "touch car point4", "touch car parking", "wait 5");
-		Assert.False(on("successpanel"));
-		Admob.Instance().loadInterstitial();
-		run("wait 0.02");
 		Assert.True(on("successpanel"));
+		Assert.Equal(1, times("AdMob shows banner Native2 280x250 BOTTOM_RIGHT"));
 	}
 
 	[Fact]
@@ -91,6 +89,7 @@ public class leveltests : game {
 		run("load newterrain", "touch car finishline");
 		Assert.False(on("controls"));
 		Assert.True(on("finishtext"));
+		Assert.True(playing("successsound"));
 		Assert.False(on("endpanel"));
 		run("wait 4");
 		Assert.True(on("endpanel"));
