@@ -1,13 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// The level's intro camera. istru is set when it starts, and frez holds the bus while it is set.
+/// The level's intro camera. isstarted is set when it starts, and frez holds the bus while it is set.
 /// </summary>
 public class buscamera : MonoBehaviour {
 
-	public static bool istru;
+	public static bool isstarted;
 
 	void Start () {
-		istru=true;
+		isstarted=true;
 	}
 }

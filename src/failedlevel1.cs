@@ -149,8 +149,8 @@ loding.SetActive (true);
 			// AudioSource, or resuming throws.
 			plyr=GameObject.FindGameObjectWithTag("Player");
 			plyr.GetComponent<Rigidbody>().isKinematic=false;
-			pause.istru=false;
-			timesss1.istru=true;
+			pause.ispaused=false;
+			timesss1.isrunning=true;
 			voice = GameObject.FindGameObjectWithTag("music");
 			voice.GetComponent<AudioSource>().Play();
 			// The time scale is set back to one only after the player and music are restored.

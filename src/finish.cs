@@ -12,14 +12,14 @@ public class finish : MonoBehaviour {
 	public GameObject gameover;
 	public GameObject textover;
 	public GameObject RccCanvas;
-	public static bool istrue;
+	public static bool isfinished;
 	public float timer;
 	public GameObject successSound;
 
 	void Start () {
 		// The static flag is cleared on scene start, so a win from an earlier run does not carry
 		// over.
-		istrue = false;
+		isfinished = false;
 		RccCanvas.SetActive (true);
 		textover.SetActive (false);
 		gameover.SetActive (false);
@@ -27,7 +27,7 @@ public class finish : MonoBehaviour {
 	}
 	
 	void Update () {
-	if(istrue==true){
+	if(isfinished==true){
 		timer+=Time.deltaTime;
 		// The timer keeps counting after four seconds, so the panel is re-enabled every frame.
 		if(timer>=4){
@@ -43,7 +43,7 @@ public class finish : MonoBehaviour {
 			textover.SetActive (true);
 			successSound.GetComponent<AudioSource>().Play();
 			Debug.Log ("tthaa");
-			istrue=true;
+			isfinished=true;
 		}
 	}
 	

@@ -11,7 +11,7 @@ public float timer;
 	}
 	
 	void Update () {
-		if(buscamera.istru==true)
+		if(buscamera.isstarted==true)
 		{
 			timer+=Time.deltaTime;
 			GetComponent<Rigidbody>().isKinematic=true;

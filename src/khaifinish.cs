@@ -13,13 +13,13 @@ public class khaifinish : MonoBehaviour {
 	public GameObject rcc;
 	public GameObject crashed;
 	public GameObject successSound;
-	public static bool istrue;
+	public static bool iscrashed;
 	public float timer;
 	public bool ads;
 	public GameObject map;
 	// Use this for initialization
 	void Start () {
-		istrue = false;
+		iscrashed = false;
 		rcc.SetActive (true);
 		crashed.SetActive (false);
 		 ads=false;
@@ -29,7 +29,7 @@ public class khaifinish : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(istrue==true){
+		if(iscrashed==true){
 			timer+=Time.deltaTime;
 			if(timer>=4){
 				crashed.SetActive(false);
@@ -70,7 +70,7 @@ public class khaifinish : MonoBehaviour {
 			crashed.SetActive (true);
 			successSound.GetComponent<AudioSource>().Stop();
 			map.SetActive (false);
-			istrue=true;
+			iscrashed=true;
 		}
 	}
 }

@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class locksop : MonoBehaviour {
 
-	public static bool istrue;
+	public static bool isreached;
 	// Use this for initialization
 	void Start () {
-		istrue=false;
+		isreached=false;
 	}
 	
 	// Update is called once per frame
@@ -13,9 +13,9 @@ public class locksop : MonoBehaviour {
 
 void OnTriggerEnter(Collider hit){
 
-		// istrue stays true after the first "loc" hit. Only Start clears it.
+		// isreached stays true after the first "loc" hit. Only Start clears it.
 		if (hit.gameObject.tag == "loc") {
-			istrue=true;
+			isreached=true;
 		}
 	}
 }

@@ -5,10 +5,10 @@ using UnityEngine;
 /// </summary>
 public class pause : MonoBehaviour {
 	public GameObject pauseoption;
-	public static bool istru;
+	public static bool ispaused;
 
 	void Start () {
-		istru=false;
+		ispaused=false;
 	}
 
 	public void button(){
@@ -16,8 +16,8 @@ public class pause : MonoBehaviour {
 		admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280,250),admob.AdPosition.BOTTOM_LEFT,0,"ca-app-pub-0000000000000000/0000000000","Native3");
 		GameObject plyr=GameObject.FindGameObjectWithTag("Player");
 		plyr.GetComponent<Rigidbody>().isKinematic=true;
-		istru=true;
-		timesss1.istru=false;
+		ispaused=true;
+		timesss1.isrunning=false;
 		GameObject voice = GameObject.FindGameObjectWithTag("music");
 		voice.GetComponent<AudioSource>().Stop();
 		// A zero time scale stops every timer and pending Invoke until resume sets it back.

@@ -6,7 +6,7 @@ using Heyzap;
 using admob;
 
 /// <summary>
-/// Level countdown. It runs mytime down while istru holds. At zero it shows the crash screen and
+/// Level countdown. It runs mytime down while isrunning holds. At zero it shows the crash screen and
 /// plays the fail sound once. Four seconds later it shows ads once and then the fail screen.
 /// </summary>
 public class timesss : MonoBehaviour {
@@ -22,7 +22,7 @@ public class timesss : MonoBehaviour {
     public GameObject crashed;
 
     public float timer;
-    public static bool istrue;
+    public static bool istimeup;
     private bool hasPlayed = false;
 
     public bool ads;
@@ -33,10 +33,10 @@ public class timesss : MonoBehaviour {
     /// This flag is static, so all instances share it. While it is false the countdown is paused.
     /// OnEnable sets it back to true each time the component is enabled.
     /// </summary>
-    public static bool istru=true;
+    public static bool isrunning=true;
     void OnEnable()
     {
-        istru = true;
+        isrunning = true;
     }
 
     // Use this for initialization
@@ -49,7 +49,7 @@ public class timesss : MonoBehaviour {
 
         // These flags are static and reset on every Start, so a fail from the last level does not
         // carry into this one.
-        istrue = false;
+        istimeup = false;
         ads = false;
         failed.SetActive(false);
         crashed.SetActive(false);
@@ -57,7 +57,7 @@ public class timesss : MonoBehaviour {
         // Inspector value.
         if (levelselection.counter == 1)
         {
-            istru = true;
+            isrunning = true;
             mytime = 120f;
         }
         if (levelselection.counter == 2)
@@ -135,7 +135,7 @@ public class timesss : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
-        if (istru == true)
+        if (isrunning == true)
         {
             mytime = mytime - Time.deltaTime;
 
@@ -148,7 +148,7 @@ public class timesss : MonoBehaviour {
             {
                 crashed.SetActive(true);
                 map.SetActive(false);
-                istrue = true;
+                istimeup = true;
                 if (!hasPlayed)
                 {
                     failSound.GetComponent<AudioSource>().Play();
@@ -161,11 +161,11 @@ public class timesss : MonoBehaviour {
             }
         }
 
-        if (istrue)
+        if (istimeup)
         {
             timer += Time.deltaTime;
 
-            // The timer starts on the frame istrue first holds, so the crash screen stays up for 4
+            // The timer starts on the frame istimeup first holds, so the crash screen stays up for 4
             // seconds before the fail screen.
             if (timer >= 4)
             {

@@ -21,7 +21,7 @@ public class timesss1 : MonoBehaviour
     public GameObject crashed;
 
     public float timer;
-    public static bool istrue;
+    public static bool istimeup;
     private bool hasPlayed = false;
 
     public bool ads;
@@ -29,10 +29,10 @@ public class timesss1 : MonoBehaviour
     /// The flag is static and shared. While it is false the countdown is paused. OnEnable sets it
     /// back to true.
     /// </summary>
-    public static bool istru = true;
+    public static bool isrunning = true;
     void OnEnable()
     {
-        istru = true;
+        isrunning = true;
     }
     // Use this for initialization
     void Start()
@@ -40,14 +40,14 @@ public class timesss1 : MonoBehaviour
         Admob.Instance().removeNativeBanner("Native2");
         Admob.Instance().removeNativeBanner("Native3");
         // Resets the static fail flag so an earlier fail does not carry over.
-        istrue = false;
+        istimeup = false;
         ads = false;
         failed.SetActive(false);
         crashed.SetActive(false);
         // Levels 1 to 20 all get 200 seconds. Other counter values keep the Inspector value.
         if (levelselection1.counter == 1)
         {
-            istru = true;
+            isrunning = true;
             mytime = 200f;
         }
         if (levelselection1.counter == 2)
@@ -124,7 +124,7 @@ public class timesss1 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (istru == true)
+        if (isrunning == true)
         {
             mytime = mytime - Time.deltaTime;
 
@@ -135,7 +135,7 @@ public class timesss1 : MonoBehaviour
             if (mytime <= 0)
             {
                 crashed.SetActive(true);
-                istrue = true;
+                istimeup = true;
                 if (!hasPlayed)
                 {
                     failSound.GetComponent<AudioSource>().Play();
@@ -147,7 +147,7 @@ public class timesss1 : MonoBehaviour
             }
         }
 
-        if (istrue)
+        if (istimeup)
         {
             timer += Time.deltaTime;
 

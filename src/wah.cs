@@ -10,15 +10,15 @@ public class wah : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // While locksop.istrue holds, this fires "ok" on every frame and clears the flag after 6
+        // While locksop.isreached holds, this fires "ok" on every frame and clears the flag after 6
         // seconds. timee is never reset, so a later true is cleared on the next frame.
-        if(locksop.istrue==true)
+        if(locksop.isreached==true)
         {
             timee += Time.deltaTime;
             anim.SetTrigger("ok");
             if(timee>6)
             {
-                locksop.istrue = false;
+                locksop.isreached = false;
             }
         }
         

@@ -11,7 +11,7 @@ public class waterfinish : MonoBehaviour {
 
     public GameObject gameover;
     public GameObject crashed;
-    public static bool istrue;
+    public static bool isfinished;
     public float timer;
     public GameObject successSound;
     private bool hasPlayed;
@@ -20,7 +20,7 @@ public class waterfinish : MonoBehaviour {
     // Use this for initialization
     void Start () {
         // The static flag is reset on every Start so the last finish does not carry over.
-        istrue = false;
+        isfinished = false;
         ads = false;
         crashed.SetActive(false);
         gameover.SetActive(false);
@@ -30,7 +30,7 @@ public class waterfinish : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if (istrue)
+        if (isfinished)
         {
             timer += Time.deltaTime;
 
@@ -70,7 +70,7 @@ public class waterfinish : MonoBehaviour {
     }
     /// <summary>
     /// Only colliders tagged "Player" count. Entering again is harmless: the sound is guarded and
-    /// istrue is already true.
+    /// isfinished is already true.
     /// </summary>
     void OnTriggerEnter(Collider other)
     {
@@ -83,7 +83,7 @@ public class waterfinish : MonoBehaviour {
                 hasPlayed = true;
             }
 
-            istrue = true;
+            isfinished = true;
         }
     }
 }

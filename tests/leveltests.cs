@@ -220,10 +220,10 @@ public class leveltests : game {
 	public void the_gate_opens_for_six_seconds(){
 		run("load newterrain", "touch car loc", "wait 1");
 		var triggers = obj("gate").GetComponent<Animator>().triggers;
-		Assert.True(locksop.istrue);
+		Assert.True(locksop.isreached);
 		Assert.Contains("ok", triggers);
 		run("wait 5.2");
-		Assert.False(locksop.istrue);
+		Assert.False(locksop.isreached);
 		var fired = triggers.Count;
 		run("wait 1");
 		Assert.Equal(fired, triggers.Count);
