@@ -8,7 +8,7 @@ public class newpos : MonoBehaviour {
 	 
 	public float y, z,smooth;
 	
-	private Vector3 targetpos,targetpos1,targetpos2,targetpos3,targetpos4;
+	private Vector3 targetpos,targetpos1,targetpos2,targetpos3;
 	void Start () {
 			targetpos3 = new Vector3(284.62f,122.68f, 540.05f);
 			// This is one Lerp step in Start, not a jump. It covers only deltaTime * smooth of the
