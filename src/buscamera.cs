@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The level's intro camera. isstarted is set when it starts, and frez holds the bus while it is set.
+/// The level's intro camera. It sets isstarted when it starts; frez holds the bus while it is set.
 /// </summary>
 public class buscamera : MonoBehaviour {
 

@@ -6,8 +6,8 @@ using Heyzap;
 using admob;
 
 /// <summary>
-/// Level countdown. It runs mytime down while isrunning holds. At zero it shows the crash screen and
-/// plays the fail sound once. Four seconds later it shows ads once and then the fail screen.
+/// Level countdown. It runs mytime down while isrunning holds. At zero it shows the crash screen
+/// and plays the fail sound once. Four seconds later it shows ads once and then the fail screen.
 /// </summary>
 public class timesss : MonoBehaviour {
 
@@ -165,8 +165,8 @@ public class timesss : MonoBehaviour {
         {
             timer += Time.deltaTime;
 
-            // The timer starts on the frame istimeup first holds, so the crash screen stays up for 4
-            // seconds before the fail screen.
+            // The timer starts on the frame istimeup first holds, so the crash screen stays up for
+            // 4 seconds before the fail screen.
             if (timer >= 4)
             {
                 crashed.SetActive(false);
